@@ -16,9 +16,9 @@ namespace ObjFromUrn
 
             // GetSmoObject returns a general SMO object, so the cast throws InvalidCastException
             // if the path does not end at a table.
-            Microsoft.SqlServer.Management.Smo.Table mytable2=(Table) myServer.GetSmoObject( myUrn1);
+            Microsoft.SqlServer.Management.Smo.Table myTable1=(Table) myServer.GetSmoObject( myUrn1);
 
-            System.Console.WriteLine(mytable2.RowCount);
+            System.Console.WriteLine(myTable1.RowCount);
             
             Microsoft.SqlServer.Management.Smo.Table thisTable= (Table) myServer.GetSmoObject(myUrn1);
             System.Console.WriteLine(thisTable.RowCount);
